@@ -6,6 +6,7 @@ namespace Yahtzee7
         /// Same name the high-scores page uses for its xmlFile; change both together.
         /// </summary>
         public const string ScoresFile = "MelriVo.Yahtzee.Scores.xml";
+        public const string ScoreCardFile = "MelriVo.Yahtzee.ScoreCard.xml";
         public const string DiceRollSound = "audio/diceroll.wav";
         public const string DiceLockedSound = "audio/buttonclick.wav";
 
@@ -58,7 +59,8 @@ If you get a total score of 63 or more in the top half, you will receive a 35 po
         FullHouse = 9,
         SmallStraight = 10,
         LargeStraight = 11,
-        Yahtzee = 12
+        Yahtzee = 12,
+        Chance = 13
     }
 
     public enum Half
