@@ -25,7 +25,7 @@ namespace Yahtzee7
     public partial class ScoreItem : UserControl
     {
         private bool _isLocked;
-        private PhoneApplicationPage X;
+        private PhoneApplicationPage _themePage;
         /// <summary>
         /// Starts true so a new box cannot lock on MouseLeave until its owner sets TempLocked to
         /// false; Reset sets it back to true.
@@ -37,8 +37,8 @@ namespace Yahtzee7
         {
             InitializeComponent();
             // This page serves only to look up PhoneAccentBrush, here and in SetColour and Reset.
-            X = new PhoneApplicationPage();
-            mainCanvas.Background = (Brush)X.Resources["PhoneAccentBrush"];
+            _themePage = new PhoneApplicationPage();
+            mainCanvas.Background = (Brush)_themePage.Resources["PhoneAccentBrush"];
             _settings = new AppSettings();
         } 
 
@@ -101,8 +101,8 @@ namespace Yahtzee7
 
         private void SetColour()
         {
-            var theme = (SolidColorBrush)X.Resources["PhoneAccentBrush"];
-            if (((SolidColorBrush)theme).Color != Color.FromArgb(255, 240, 150, 9))
+            var theme = (SolidColorBrush)_themePage.Resources["PhoneAccentBrush"];
+            if (theme.Color != Color.FromArgb(255, 240, 150, 9))
                 mainCanvas.SetValue(Canvas.BackgroundProperty, new SolidColorBrush(Colors.Orange));
             else
                 mainCanvas.SetValue(Canvas.BackgroundProperty, new SolidColorBrush(Colors.Purple));
@@ -122,7 +122,7 @@ namespace Yahtzee7
 
         public void Reset()
         {
-            var theme = (SolidColorBrush)X.Resources["PhoneAccentBrush"];
+            var theme = (SolidColorBrush)_themePage.Resources["PhoneAccentBrush"];
             mainCanvas.SetValue(Canvas.BackgroundProperty, theme);
             
             // This must come before setting Score, because the setter ignores writes while locked.
