@@ -2,9 +2,6 @@ namespace Yahtzee7
 {
     public static class Constants
     {
-        /// <summary>
-        /// Same name the high-scores page uses for its xmlFile; change both together.
-        /// </summary>
         public const string ScoresFile = "MelriVo.Yahtzee.Scores.xml";
         public const string ScoreCardFile = "MelriVo.Yahtzee.ScoreCard.xml";
         public const string DiceRollSound = "audio/diceroll.wav";

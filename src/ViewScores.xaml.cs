@@ -11,10 +11,7 @@ namespace Yahtzee7
     public partial class Scores : PhoneApplicationPage
     {
         List<Score> allScores = new List<Score>();
-        /// <summary>
-        /// Must stay equal to Constants.ScoresFile, which names the same stored file.
-        /// </summary>
-        private const string xmlFile = "MelriVo.Yahtzee.Scores.xml";
+        private const string xmlFile = Constants.ScoresFile;
 
         // Constructor
         public Scores()
